@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.CompilerServices;
 using Microsoft.VisualBasic.CompilerServices;
 
 namespace ConsoleApplication1
@@ -44,7 +43,7 @@ namespace ConsoleApplication1
                 }
                 while (ObjectFlowControl.ForLoopControl.ForNextCheckObj(i, loopState, ref i));
             }
-            return RuntimeHelpers.GetObjectValue(result);
+            return result;
         }
         public static object factorial_rec(object n)
         {
