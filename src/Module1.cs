@@ -29,9 +29,8 @@ namespace ConsoleApplication1
         /// </summary>
         public static object factorial_itt(object n)
         {
-            object i;
+            object i = 1;
             object result = 1;
-            i = 1;
             object loopState = null;
             // Counts i from 1 to n by 1; when n is below 1 the loop body never runs and 1 is
             // returned, so 0! gives 1. Example: n = 4 multiplies 1*1*2*3*4 = 24.
