@@ -19,8 +19,8 @@ namespace ConsoleApplication1
             // Text that isn't a whole number makes this conversion throw before either factorial
             // runs.
             int n = Conversions.ToInteger(Console.ReadLine());
-            Console.WriteLine(Operators.ConcatenateObject("USING ITTERATION: The factorial of " + Conversions.ToString(n) + " is :", factorial_itt(n)));
-            Console.WriteLine(Operators.ConcatenateObject("USING RECURSION: The factorial of " + Conversions.ToString(n) + " is :", factorial_rec(n)));
+            Console.WriteLine(Operators.ConcatenateObject("USING ITTERATION: The factorial of " + n + " is :", factorial_itt(n)));
+            Console.WriteLine(Operators.ConcatenateObject("USING RECURSION: The factorial of " + n + " is :", factorial_rec(n)));
             Console.ReadLine();
         }
         /// <summary>
